@@ -1,0 +1,86 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class MariaBarbolaViewer : MonoBehaviour
+{
+    public GUISkin mySkin;
+    public Texture2D picture1;
+    public Texture2D picture2;
+    public GUIStyle customButton;
+    public GUIStyle customBox;
+    public Texture2D videoTexture1;
+    public Texture2D videoTexture2;
+    private bool buttonOn;
+    private bool windowOn1;
+    private bool windowOn2;
+    private bool windowOn3;
+    private Rect windowRect1;
+    private Rect windowRect2;
+    private Rect windowRect3;
+
+    /// <summary>
+    /// Sizes are in GUI pixels; for example, window 3 spans x 500 to 1095 and y 250 to 665.
+    /// </summary>
+    public MariaBarbolaViewer()
+    {
+        this.windowRect1 = new Rect(20, 200, 620, 470);
+        this.windowRect2 = new Rect(500, 190, 595, 415);
+        this.windowRect3 = new Rect(500, 250, 595, 415);
+    }
+
+    /// <summary>
+    /// Set each frame while the cursor rests on the collider and cleared on exit, so the panel
+    /// disappears as soon as the pointer leaves.
+    /// </summary>
+    public virtual void OnMouseOver()
+    {
+        this.buttonOn = true;
+    }
+
+    public virtual void OnMouseExit()
+    {
+        this.buttonOn = false;
+    }
+
+    public virtual void OnGUI()
+    {
+        bool flag1 = true;
+        GUI.skin = this.mySkin;
+        if (this.buttonOn == flag1)
+        {
+            // Portrait click resets both window flags.
+            if (GUI.Button(new Rect(500, 10, 300, 150), this.picture1, this.customButton))
+            {
+                this.windowOn2 = false;
+                this.windowOn3 = false;
+            }
+            if (GUI.Button(new Rect(500, 165, 500, 50), "Maria Barbola"))
+            {
+                this.windowOn2 = false;
+                this.windowOn3 = true;
+            }
+            // A 5-pixel-high button starting at y 205; clicking it sets the window 2 flag and
+            // clears window 3.
+            if (GUI.Button(new Rect(500, 205, 500, 5), string.Empty))
+            {
+                this.windowOn2 = true;
+                this.windowOn3 = false;
+            }
+            if (GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox) && this.windowOn2 == flag1)
+                this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
+            // The returned rect is stored back so a dragged window keeps its position.
+            if (this.windowOn3 == flag1)
+                this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
+        }
+    }
+
+    public virtual void WindowFunction(int windowID)
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

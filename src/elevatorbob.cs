@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+[Serializable]
+public class ElevatorBob : MonoBehaviour
+{
+	public float magnitude;
+	public float period;
+	public ElevatorBob()
+	{
+		this.magnitude = 1f;
+		this.period = 0.5f;
+	}
+
+	public virtual void Update()
+	{
+		// Offset swings between -magnitude and +magnitude; period 0.5 gives one cycle per about
+		// 12.6 s.
+		float num = this.transform.position.y + Mathf.Sin(Time.time * period) * magnitude;
+		Vector3 vector = this.transform.position;
+		float num2 = num;
+
+		vector.y = num2;
+		this.transform.position = vector;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
