@@ -55,3 +55,9 @@ public class splashscreen : MonoBehaviour
 	{
 	}
 }
+
+public enum Fade
+{
+	In,
+	Out
+}
