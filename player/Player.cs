@@ -180,7 +180,7 @@ public class Player
             Invoke(script, "OnGUI");
     }
 
-    public string Show()
+    private string Show()
     {
         StringBuilder shown = new StringBuilder();
         foreach (GUI.Control control in GUI.drawn)
