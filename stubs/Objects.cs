@@ -72,11 +72,6 @@ namespace UnityEngine
             get { return this.gameObject.transform; }
         }
 
-        public Component GetComponent(Type type)
-        {
-            return this.gameObject.GetComponent(type);
-        }
-
         public T GetComponent<T>() where T : Component
         {
             return this.gameObject.GetComponent<T>();
