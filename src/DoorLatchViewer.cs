@@ -70,7 +70,8 @@ public class DoorLatchViewer : MonoBehaviour
                 this.windowOn2 = true;
                 this.windowOn3 = false;
             }
-            if (GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox) && this.windowOn2 == flag1)
+            GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
+            if (this.windowOn2 == flag1)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
             // Drawn each pass while flagged; the result is reassigned so dragging persists.
             if (this.windowOn3 == flag1)

@@ -70,7 +70,8 @@ public class MirrorOffCenterViewer : MonoBehaviour
                 this.windowOn2 = true;
                 this.windowOn3 = false;
             }
-            if (GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox) && this.windowOn2 == flag1)
+            GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
+            if (this.windowOn2 == flag1)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
             // Reassigned each pass so that dragging sticks.
             if (this.windowOn3 == flag1)

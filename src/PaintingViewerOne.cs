@@ -68,9 +68,9 @@ public class PaintingViewerOne : MonoBehaviour
 				windowOn3 = false;
 			}
 			
-			if(GUI.Button (new Rect (700, 10, 300, 150), picture2, customBox)) 
-				if(windowOn2 == target)
-					windowRect2 = GUI.Window(0, windowRect2, WindowFunction, videoTexture1);			
+			GUI.Button (new Rect (700, 10, 300, 150), picture2, customBox);
+			if(windowOn2 == target)
+				windowRect2 = GUI.Window(0, windowRect2, WindowFunction, videoTexture1);			
 			
 			// GUI.Window returns the rect, which is stored back so the next OnGUI call starts from
 			// it.

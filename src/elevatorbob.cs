@@ -14,9 +14,9 @@ public class ElevatorBob : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Offset swings between -magnitude and +magnitude; period 0.5 gives one cycle per about
-		// 12.6 s.
-		float num = this.transform.position.y + Mathf.Sin(Time.time * period) * magnitude;
+		// Moves by the sine's change since the last frame, so the offset from the starting height
+		// swings between -magnitude and +magnitude; period 0.5 gives one cycle per about 12.6 s.
+		float num = this.transform.position.y + (Mathf.Sin(Time.time * period) - Mathf.Sin((Time.time - Time.deltaTime) * period)) * magnitude;
 		Vector3 vector = this.transform.position;
 		float num2 = num;
 

@@ -33,13 +33,14 @@ public class GalleryTests
     }
 
     [Fact]
-    public void ZoneViewerShowsPanelWhileVisitorIsInsideAndOpensTheFirstVideo()
+    public void ZoneViewerShowsPanelWhileVisitorIsInsideAndKeepsTheFirstVideoOpen()
     {
         this.player.Command("enter DoorLatchViewer");
         Assert.Contains("button picture2", Drawn());
 
         this.player.Command("click 600 220");
         this.player.Command("click 900 50");
+        this.player.Command("wait 0.1");
         Assert.Equal("window videoTexture1", Drawn().Last());
 
         this.player.Command("exit DoorLatchViewer");
@@ -97,12 +98,10 @@ public class GalleryTests
     }
 
     [Fact]
-    public void ElevatorMovesBySineOfTimeEachFrame()
+    public void ElevatorBobsBySineOfTimeAboutItsStartingHeight()
     {
-        this.player.Command("wait 1");
-        float before = this.player.elevator.transform.position.y;
-        this.player.Frame();
-        Assert.Equal(before + Mathf.Sin(Time.time * 0.5f), this.player.elevator.transform.position.y, 4);
+        this.player.Command("wait 3");
+        Assert.Equal(Mathf.Sin(Time.time * 0.5f), this.player.elevator.transform.position.y, 3);
     }
 
     [Fact]
