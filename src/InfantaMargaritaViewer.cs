@@ -48,9 +48,8 @@ public class InfantaMargaritaViewer : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool flag1 = true;
         GUI.skin = this.mySkin;
-        if (this.buttonOn == flag1)
+        if (this.buttonOn)
         {
             // Clicking the portrait closes both video windows.
             if (GUI.Button(new Rect(500, 10, 300, 150), this.picture1, this.customButton))
@@ -71,9 +70,9 @@ public class InfantaMargaritaViewer : MonoBehaviour
                 this.windowOn3 = false;
             }
             GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
-            if (this.windowOn2 == flag1)
+            if (this.windowOn2)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
-            if (this.windowOn3 == flag1)
+            if (this.windowOn3)
                 this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
         }
     }

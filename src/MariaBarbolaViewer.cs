@@ -46,9 +46,8 @@ public class MariaBarbolaViewer : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag1 = true;
         GUI.skin = this.mySkin;
-        if (this.buttonOn == flag1)
+        if (this.buttonOn)
         {
             // Portrait click resets both window flags.
             if (GUI.Button(new Rect(500, 10, 300, 150), this.picture1, this.customButton))
@@ -69,10 +68,10 @@ public class MariaBarbolaViewer : MonoBehaviour
                 this.windowOn3 = false;
             }
             GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
-            if (this.windowOn2 == flag1)
+            if (this.windowOn2)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
             // The returned rect is stored back so a dragged window keeps its position.
-            if (this.windowOn3 == flag1)
+            if (this.windowOn3)
                 this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
         }
     }

@@ -46,11 +46,10 @@ public class MeninaIsabelViewer : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag1 = true;
         // Everything below uses this skin unless a style is passed explicitly, as customButton and
         // customBox are.
         GUI.skin = this.mySkin;
-        if (this.buttonOn == flag1)
+        if (this.buttonOn)
         {
             if (GUI.Button(new Rect(500, 10, 300, 150), this.picture1, this.customButton))
             {
@@ -70,10 +69,10 @@ public class MeninaIsabelViewer : MonoBehaviour
                 this.windowOn3 = false;
             }
             GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
-            if (this.windowOn2 == flag1)
+            if (this.windowOn2)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
             // Its rect is reassigned each pass so that the visitor's drags stick.
-            if (this.windowOn3 == flag1)
+            if (this.windowOn3)
                 this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
         }
     }

@@ -45,9 +45,8 @@ public class NicolasPertusatoViewer : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag1 = true;
         GUI.skin = this.mySkin;
-        if (this.buttonOn == flag1)
+        if (this.buttonOn)
         {
             // The buttons are checked in order each pass, and each one sets both flags, so any
             // click leaves at most one window flag true.
@@ -68,10 +67,10 @@ public class NicolasPertusatoViewer : MonoBehaviour
                 this.windowOn3 = false;
             }
             GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
-            if (this.windowOn2 == flag1)
+            if (this.windowOn2)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
             // Window 3 is drawn on every pass while its flag is set and the panel is visible.
-            if (this.windowOn3 == flag1)
+            if (this.windowOn3)
                 this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
         }
     }

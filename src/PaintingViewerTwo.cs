@@ -42,12 +42,10 @@ public class PaintingViewerTwo : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool target = true;
-
 		// Set before any control so every button and window below uses this skin.
 		GUI.skin = mySkin;
 
-		if (buttonOn == target)
+		if (buttonOn)
 		{
 			// The picture button clears both video flags, so no video window stays chosen.
 			if (GUI.Button(new Rect(500, 10, 300, 150), picture1, customButton))
@@ -69,12 +67,12 @@ public class PaintingViewerTwo : MonoBehaviour
 			}
 			
 			GUI.Button (new Rect (700, 10, 300, 150), picture2, customBox);
-			if(windowOn2 == target)
+			if(windowOn2)
 				windowRect2 = GUI.Window(0, windowRect2, WindowFunction, videoTexture1);			
 			
 			// GUI.Window returns the rect, which is stored back so the next OnGUI call starts from
 			// it.
-			if(windowOn3 == target)
+			if(windowOn3)
 				windowRect3 = GUI.Window(0, windowRect3, WindowFunction, videoTexture2);			
 		}
 	}	

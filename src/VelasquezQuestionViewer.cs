@@ -45,11 +45,10 @@ public class VelasquezQuestionViewer : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag1 = true;
         // The skin must be set before any control is drawn, or those controls use the default
         // look.
         GUI.skin = this.mySkin;
-        if (this.buttonOn == flag1)
+        if (this.buttonOn)
         {
             if (GUI.Button(new Rect(500, 10, 300, 150), this.picture1, this.customButton))
             {
@@ -68,11 +67,11 @@ public class VelasquezQuestionViewer : MonoBehaviour
                 this.windowOn3 = false;
             }
             GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
-            if (this.windowOn2 == flag1)
+            if (this.windowOn2)
                 this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
             // The result is written back so dragging persists; hiding the panel stops drawing but
             // keeps the window's position.
-            if (this.windowOn3 == flag1)
+            if (this.windowOn3)
                 this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
         }
     }
