@@ -68,10 +68,10 @@ public class NicolasPertusatoViewer : MonoBehaviour
             }
             GUI.Button(new Rect(700, 10, 300, 150), this.picture2, this.customBox);
             if (this.windowOn2)
-                this.windowRect2 = GUI.Window(0, this.windowRect2, new GUI.WindowFunction(this.WindowFunction), this.videoTexture1);
+                this.windowRect2 = GUI.Window(0, this.windowRect2, this.WindowFunction, this.videoTexture1);
             // Window 3 is drawn on every pass while its flag is set and the panel is visible.
             if (this.windowOn3)
-                this.windowRect3 = GUI.Window(0, this.windowRect3, new GUI.WindowFunction(this.WindowFunction), this.videoTexture2);
+                this.windowRect3 = GUI.Window(0, this.windowRect3, this.WindowFunction, this.videoTexture2);
         }
     }
 
