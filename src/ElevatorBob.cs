@@ -16,12 +16,10 @@ public class ElevatorBob : MonoBehaviour
 	{
 		// Moves by the sine's change since the last frame, so the offset from the starting height
 		// swings between -magnitude and +magnitude; period 0.5 gives one cycle per about 12.6 s.
-		float num = this.transform.position.y + (Mathf.Sin(Time.time * period) - Mathf.Sin((Time.time - Time.deltaTime) * period)) * magnitude;
-		Vector3 vector = this.transform.position;
-		float num2 = num;
-
-		vector.y = num2;
-		this.transform.position = vector;
+		float height = this.transform.position.y + (Mathf.Sin(Time.time * period) - Mathf.Sin((Time.time - Time.deltaTime) * period)) * magnitude;
+		Vector3 position = this.transform.position;
+		position.y = height;
+		this.transform.position = position;
 	}
 
 	public virtual void Main()
