@@ -17,14 +17,14 @@ public class SparkEmitter : MonoBehaviour
 		// Only the first contact point is used.
 		ContactPoint contact = collision.contacts[0];
 		// Turns the spark prefab's up axis onto the contact normal.
-		Quaternion vector = Quaternion.FromToRotation(Vector3.up, contact.normal);
+		Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contact.normal);
 		Vector3 point = contact.point;
 		// Needs relative speed above 0.1 and the cooldown elapsed; timerate 0.1 caps spawning at
 		// ten per second.
-		if (!(collision.relativeVelocity.magnitude <= 0.1f) && !(Time.time <= nextinstance))
+		if (collision.relativeVelocity.magnitude > 0.1f && Time.time > nextinstance)
 		{
 			nextinstance = Time.time + timerate;
-			UnityEngine.Object.Instantiate(Sparks, point, vector);
+			UnityEngine.Object.Instantiate(Sparks, point, rotation);
 		}
 	}
 
