@@ -20,10 +20,10 @@ public class emitpropulsor : MonoBehaviour
 		{
 			this.GetComponent<ParticleEmitter>().emit = true;
 			// Phase completes one full cycle every duration seconds.
-			float time = Time.time / duration * 2 * 3.1415927f;
-			float num = Mathf.Cos(time) * 0.5f + 0.5f;
+			float phase = Time.time / duration * 2 * Mathf.PI;
+			float pulse = Mathf.Cos(phase) * 0.5f + 0.5f;
 			// Cosine is remapped to 0..1, so intensity pulses between 0 and 3.
-			this.GetComponent<Light>().intensity = num * 3;
+			this.GetComponent<Light>().intensity = pulse * 3;
 			if (Time.time > nextsound)
 			{
 				if (jetsound)

@@ -123,6 +123,8 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float PI = (float)Math.PI;
+
         public static float Sin(float f)
         {
             return (float)Math.Sin(f);
