@@ -82,7 +82,7 @@ public class Player
         {
             IEnumerator routine = Invoke(script, "Start") as IEnumerator;
             if (routine != null)
-                script.StartCoroutine_Auto(routine);
+                script.StartCoroutine(routine);
         }
     }
 

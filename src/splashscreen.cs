@@ -18,15 +18,13 @@ public class splashscreen : MonoBehaviour
 	{
 		// Alpha is set to 0 before the first wait so the texture starts hidden.
 		Color color = guiObject.color;
-		float a = 0;
-		Color color2 = color;
-		color2.a = a;
-		guiObject.color = color2;
+		color.a = 0;
+		guiObject.color = color;
 		yield return new WaitForSeconds(0.5f);
 		// With fadeTime 1 the whole sequence takes about 3 s before the level loads.
-		yield return StartCoroutine_Auto(FadeGUITexture(guiObject, fadeTime, Fade.In));
+		yield return StartCoroutine(FadeGUITexture(guiObject, fadeTime, Fade.In));
 		yield return new WaitForSeconds(0.25f);
-		yield return StartCoroutine_Auto(FadeGUITexture(guiObject, fadeTime, Fade.Out));
+		yield return StartCoroutine(FadeGUITexture(guiObject, fadeTime, Fade.Out));
 		yield return new WaitForSeconds(0.25f);
 		Application.LoadLevel(nextscene);
 	}
@@ -37,16 +35,15 @@ public class splashscreen : MonoBehaviour
 		float end = (fadeType != Fade.In) ? 0 : 1f;
 		float t = 0;
 		// Zero timer makes the rate infinite, so the fade finishes in one frame.
-		float num = 1f / timer;
+		float rate = 1f / timer;
 		while (t < 1f)
 		{
-			t += num * Time.deltaTime;
+			t += rate * Time.deltaTime;
 			// Lerp clamps t, so the last step lands on the end value; alpha peaks at 0.5.
-			float num2 = Mathf.Lerp(start, end, t) * 0.5f;
+			float alpha = Mathf.Lerp(start, end, t) * 0.5f;
 			Color color = guiObject.color;
-			Color color2 = color;
-			color2.a = num2;
-			guiObject.color = color2;
+			color.a = alpha;
+			guiObject.color = color;
 			yield return null;
 		}
 	}

@@ -88,7 +88,7 @@ namespace UnityEngine
     {
         private readonly List<Coroutine> coroutines = new List<Coroutine>();
 
-        public Coroutine StartCoroutine_Auto(IEnumerator routine)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             Coroutine coroutine = new Coroutine(routine);
             if (!coroutine.finished)
