@@ -22,11 +22,11 @@ public class ProximityVisibility : MonoBehaviour
 
         if (outOfRange)
         {
-            ((Renderer)Tableau.GetComponent(typeof(Renderer))).enabled = false;
+            Tableau.GetComponent<Renderer>().enabled = false;
         }
         else
         {
-            ((Renderer)Tableau.GetComponent(typeof(Renderer))).enabled = true;
+            Tableau.GetComponent<Renderer>().enabled = true;
         }
     }
 }
