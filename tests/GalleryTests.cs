@@ -110,7 +110,7 @@ public class GalleryTests
         this.player.Command("thrust 1");
         AudioSource audio = this.player.propulsor.GetComponent<AudioSource>();
         Assert.True(this.player.propulsor.GetComponent<ParticleEmitter>().emit);
-        Assert.Equal((Mathf.Cos(Time.time * 2 * 3.1415927f) * 0.5f + 0.5f) * 3, this.player.propulsor.GetComponent<Light>().intensity, 4);
+        Assert.Equal((Mathf.Cos(Time.time * 2 * Mathf.PI) * 0.5f + 0.5f) * 3, this.player.propulsor.GetComponent<Light>().intensity, 4);
         Assert.Equal("jetsound", audio.played.Single().name);
 
         this.player.Command("thrust 0");
